@@ -7,6 +7,8 @@ if ! command -v mono >/dev/null || ! command -v pg_ctlcluster >/dev/null; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel postgresql >/dev/null
 fi
+# A server stopped without its shutdown leaves its socket lock behind, which can block the start.
+pg_isready -q || rm -f /var/run/postgresql/.s.PGSQL.*
 service postgresql start
 as_pg() { runuser -u postgres -- psql -tAc "$1"; }
 [ "$(as_pg "SELECT 1 FROM pg_roles WHERE rolname='ptpj'")" = 1 ] || as_pg "CREATE ROLE ptpj LOGIN PASSWORD 'ptpj'"
