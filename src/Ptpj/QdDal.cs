@@ -10,8 +10,9 @@ namespace Ptpj
     public class QdDal
     {
         /// <summary>
-        /// Every column must hold a value, because a null field fails the cast and throws. Id must
-        /// also be stored as a 32-bit integer to unbox.
+        /// Every column but Shuliang, Danjia and Jine must hold a value, because a null field fails
+        /// the cast and throws; those three read a null as null. Id must also be stored as a 32-bit
+        /// integer to unbox.
         /// </summary>
         public QdModel ToQdModel(DataRow row)
         {
@@ -23,9 +24,9 @@ namespace Ptpj
                 gwc.Danwei = (string)row["Danwei"];
                 // The field is unboxed as double before it is wrapped as nullable, so the column
                 // must hold a double.
-                gwc.Shuliang = (double?)(double)row["Shuliang"];
-                gwc.Danjia = (decimal?)(decimal)row["Danjia"];
-                gwc.Jine = (decimal?)(decimal)row["Jine"];
+                gwc.Shuliang = row.IsNull("Shuliang") ? null : (double?)(double)row["Shuliang"];
+                gwc.Danjia = row.IsNull("Danjia") ? null : (decimal?)(decimal)row["Danjia"];
+                gwc.Jine = row.IsNull("Jine") ? null : (decimal?)(decimal)row["Jine"];
             
             return gwc;
 
@@ -70,9 +71,9 @@ namespace Ptpj
             OleDbParameter[] ps = new OleDbParameter[5];
             ps[0] = new OleDbParameter("@Pinming", gwc.Pinming);
             ps[1] = new OleDbParameter("@Danwei", gwc.Danwei);
-            ps[2] = new OleDbParameter("@Shuliang", gwc.Shuliang);
-            ps[3] = new OleDbParameter("@Danjia", gwc.Danjia);
-            ps[4] = new OleDbParameter("@Jine", gwc.Jine);
+            ps[2] = new OleDbParameter("@Shuliang", (object)gwc.Shuliang ?? DBNull.Value);
+            ps[3] = new OleDbParameter("@Danjia", (object)gwc.Danjia ?? DBNull.Value);
+            ps[4] = new OleDbParameter("@Jine", (object)gwc.Jine ?? DBNull.Value);
            
            
             SqlHelper.ExecuteNonQuery(sql, ps);
@@ -91,7 +92,8 @@ namespace Ptpj
         }
         /// <summary>
         /// The total is recomputed as Danjia times Shuliang for each row rather than read from the
-        /// stored Jine. For example, 2.50 × 4 adds 10.00. An empty table gives 0.
+        /// stored Jine. For example, 2.50 × 4 adds 10.00. A row without Danjia or Shuliang adds
+        /// nothing. An empty table gives 0.
         /// </summary>
         public decimal Qdzongji()
         {
@@ -101,6 +103,7 @@ namespace Ptpj
             DataTable dt = SqlHelper.ExecuteDataTable("select * from Qd");
             for (var i = 0; i < dt.Rows.Count; i++)
             {
+                if (dt.Rows[i].IsNull("Danjia") || dt.Rows[i].IsNull("Shuliang")) continue;
                 string rightmount = dt.Rows[i]["Danjia"].ToString();
                 string output = dt.Rows[i]["Shuliang"].ToString();
                 decimal grossmount = Convert.ToDecimal(rightmount) * Convert.ToDecimal(output);

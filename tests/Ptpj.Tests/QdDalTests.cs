@@ -33,6 +33,16 @@ namespace Ptpj.Tests
         }
 
         [Fact]
+        public void LineWithoutPriceQuantityOrAmountIsStoredReadBackAndLeftOutOfTheTotal()
+        {
+            Add("苹果", 4, 2.50m, 10.00m);
+            dal.Insert(new QdModel { Pinming = "梨", Danwei = "箱" });
+            QdModel pear = dal.ListAll().Single(m => m.Pinming == "梨");
+            Assert.Equal(new object[] { null, null, null }, new object[] { pear.Shuliang, pear.Danjia, pear.Jine });
+            Assert.Equal(10.00m, dal.Qdzongji());
+        }
+
+        [Fact]
         public void UpdateChangesEveryColumnOfOneLineOnly()
         {
             QdModel a = Add("苹果", 4, 2.50m, 10.00m);
