@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Text;
 using System.Data.OleDb;
 using System.Data;
 
@@ -97,9 +96,7 @@ namespace Ptpj
         /// </summary>
         public decimal Qdzongji()
         {
-            QdDal yjj = new QdDal();
             decimal decimal1 = new decimal(0.00);
-            StringBuilder sb = new StringBuilder();
             DataTable dt = SqlHelper.ExecuteDataTable("select * from Qd");
             for (var i = 0; i < dt.Rows.Count; i++)
             {
