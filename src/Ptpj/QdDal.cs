@@ -96,17 +96,17 @@ namespace Ptpj
         /// </summary>
         public decimal Qdzongji()
         {
-            decimal decimal1 = new decimal(0.00);
+            decimal total = 0m;
             DataTable dt = SqlHelper.ExecuteDataTable("select * from Qd");
             for (var i = 0; i < dt.Rows.Count; i++)
             {
                 if (dt.Rows[i].IsNull("Danjia") || dt.Rows[i].IsNull("Shuliang")) continue;
-                string rightmount = dt.Rows[i]["Danjia"].ToString();
-                string output = dt.Rows[i]["Shuliang"].ToString();
-                decimal grossmount = Convert.ToDecimal(rightmount) * Convert.ToDecimal(output);
-                decimal1 = decimal1 + grossmount;
+                string danjia = dt.Rows[i]["Danjia"].ToString();
+                string shuliang = dt.Rows[i]["Shuliang"].ToString();
+                decimal grossmount = Convert.ToDecimal(danjia) * Convert.ToDecimal(shuliang);
+                total = total + grossmount;
             }
-            return decimal1;
+            return total;
         }
     }
 }
